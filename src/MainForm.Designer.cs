@@ -62,8 +62,8 @@ namespace HB_DisplaySingle
             this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 14.61632F));
             this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 64.19001F));
             this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 21.03365F));
-            this.tableLayoutPanel2.Controls.Add(this.UnitsLabel, 0, 0);
-            this.tableLayoutPanel2.Controls.Add(this.NetWeightLabel, 0, 0);
+            this.tableLayoutPanel2.Controls.Add(this.UnitsLabel, 2, 0);
+            this.tableLayoutPanel2.Controls.Add(this.NetWeightLabel, 1, 0);
             this.tableLayoutPanel2.Controls.Add(this.NetWeightLabelLabel, 0, 0);
             this.tableLayoutPanel2.Location = new System.Drawing.Point(3, 3);
             this.tableLayoutPanel2.Name = "tableLayoutPanel2";
