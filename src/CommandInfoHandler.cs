@@ -41,8 +41,7 @@ namespace HB_DisplaySingle
         /// </summary>
         public string GetDeviceName(string id)
         {
-            DeviceInfo[] deviceRows = m_DeviceInfoList.Where(info => info.ID == id).ToArray();
-            return (deviceRows.Length > 0) ? deviceRows[0].CName : "";
+            return m_DeviceInfoList.Where(info => info.ID == id).Select(info => info.CName).FirstOrDefault() ?? "";
         }
 
         public string[] GetFilteredCommandGroupList(HardwareType hardwareType, string id)
