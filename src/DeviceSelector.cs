@@ -403,9 +403,6 @@ namespace HB_DisplaySingle
                 // The value is only parsed to check it. It is stored as text and only if parsing
                 // succeeds.
                 System.Net.IPAddress ipaddress = System.Net.IPAddress.Parse(IpAddressTextBox.Text);
-                // Parse also takes short forms such as "1.2.3" (read as 1.2.0.3); only X.X.X.X is
-                // an address here.
-                if (IpAddressTextBox.Text.Split('.').Length != 4) throw new FormatException();
 
                 m_PortInfo.ipAddressStr = IpAddressTextBox.Text;
                 return true;

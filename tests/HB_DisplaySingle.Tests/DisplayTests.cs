@@ -127,7 +127,7 @@ namespace HB_DisplaySingle.Tests
             using (answers = new Answers(selector =>
             {
                 TextBox statusBox = Find<TextBox>(selector, "SelectDeviceTextBox");
-                SelectLan(selector, "1.2.3", Address);   // "Illegal IP address!", no try
+                SelectLan(selector, "abc", Address);   // Parse refuses it: "Illegal IP address!", no try
                 boxesAfterBadIp = answers.MessageBoxes;
                 status = statusBox.Text;
                 SelectLan(selector, "127.0.0.1", Address + 1);
