@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -14,13 +13,11 @@ namespace HB_DisplaySingle
 
         private MainForm m_MainForm;
         private CommandInfoHandler m_CommandInfoHandler;
-        private List<Device> m_Devices;
 
         public DeviceManager(MainForm mainForm)
         {
             m_MainForm = mainForm;
             m_CommandInfoHandler = new CommandInfoHandler();
-            m_Devices = new List<Device>();
         }
 
         /// <summary>
@@ -51,7 +48,6 @@ namespace HB_DisplaySingle
                 return DeviceResult.NoDevice;
             }
 
-            m_Devices.Add(newDevice);
             device = newDevice;
             return DeviceResult.DeviceCreated;
         }
@@ -60,7 +56,6 @@ namespace HB_DisplaySingle
         {
             device.ExitDevice();
             device.GetDeviceInterface().ClosePort();
-            m_Devices.Remove(device);
         }
     }
 }
