@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Threading;
@@ -175,6 +176,12 @@ namespace HB_DisplaySingle
             {
                 try
                 {
+                    // CloseComPort detaches the handlers, so they are attached again here; removing
+                    // them first keeps the first open from attaching them twice.
+                    m_ComPort.ReceivedEvent -= ComPort_DataReceived;
+                    m_ComPort.ErrorEvent -= ComPort_DataError;
+                    m_ComPort.ReceivedEvent += new SerialReceivedEventHandler(ComPort_DataReceived);
+                    m_ComPort.ErrorEvent += new SerialErrorEventHandler(ComPort_DataError);
                     m_ComPort.Open();
                     returnResult = DeviceResult.Ok;
                 }
@@ -211,6 +218,7 @@ namespace HB_DisplaySingle
             }
             catch
             {
+                if (m_Socket != null) m_Socket.Close();
             }
             return DeviceResult.PortOpenError;
         }
@@ -234,7 +242,7 @@ namespace HB_DisplaySingle
                         if (success)
                         {
                             // EndConnect throws if the connect completed with an error, and the
-                            // catch turns that into PortOpenError.
+                            // catch closes the socket and turns that into PortOpenError.
                             m_Socket.EndConnect(result);
 
                             LanBusRxThread = new Thread(LanBusReceiveThread);
@@ -253,6 +261,7 @@ namespace HB_DisplaySingle
             }
             catch
             {
+                if (m_Socket != null) m_Socket.Close();
             }
             return DeviceResult.PortOpenError;
         }
@@ -410,10 +419,10 @@ namespace HB_DisplaySingle
                                         // For RS only the first character is dropped and the rest
                                         // is kept as text, without parsing.
                                         if (commandInfo.COMCmd == "RS") returnValue = returnValue.Substring(1);
-                                        else returnValue = float.Parse(returnValue).ToString();
+                                        else returnValue = float.Parse(returnValue, CultureInfo.InvariantCulture).ToString();
                                     }
-                                    else if ((returnValue.Count() > 3) && (returnValue.StartsWith("AI:") || returnValue.StartsWith("AO:"))) returnValue = float.Parse(returnValue.Substring(3)).ToString(); //analog read need to cut AI: AO:
-                                    else if ((returnValue.Count() > 2) && (returnValue.StartsWith("Z+"))) returnValue = float.Parse(returnValue.Substring(2)).ToString(); //for get calibrated data
+                                    else if ((returnValue.Count() > 3) && (returnValue.StartsWith("AI:") || returnValue.StartsWith("AO:"))) returnValue = float.Parse(returnValue.Substring(3), CultureInfo.InvariantCulture).ToString(); //analog read need to cut AI: AO:
+                                    else if ((returnValue.Count() > 2) && (returnValue.StartsWith("Z+"))) returnValue = float.Parse(returnValue.Substring(2), CultureInfo.InvariantCulture).ToString(); //for get calibrated data
                                 }
                                 catch
                                 {
@@ -666,9 +675,9 @@ namespace HB_DisplaySingle
             {
                 try
                 {
-                    // Receive returns 0 when the peer closes; that passes an empty array, which is
-                    // ignored, and the loop keeps spinning until the port is closed.
+                    // Receive returns 0 when the peer closes; that is handled as a lost link.
                     receiveLength = m_Socket.Receive(bytes);
+                    if (receiveLength == 0) throw new SocketException((int)SocketError.ConnectionReset);
                     byte[] byteArray = new byte[receiveLength];
                     Array.Copy(bytes, byteArray, receiveLength);
                     ComPort_DataReceived(null, byteArray, null);

@@ -172,6 +172,7 @@ namespace HB_DisplaySingle
                 case HardwareType.ComPort:
                     this.SelectDevicePortBusLabel.Text = "COM Port:";
                     this.PortBusComboBox.Visible = true;
+                    this.IpAddressTextBox.Visible = false;
                     this.IpPortNumberTextBox.Visible = false;
                     // With no COM ports the combo is disabled, nothing is selected and the Select
                     // button is hidden, so no connection can be attempted.

@@ -78,7 +78,7 @@ namespace HB_DisplaySingle
 
         /// <summary>
         /// Slows the 200 ms polling for slow devices: below 7 samples per second it becomes 1000
-        /// ms, from 7 up to below 15 it becomes 500 ms, and at 15 or more it stays as it was. Any
+        /// ms, from 7 up to below 15 it becomes 500 ms, and at 15 or more it is 200 ms again. Any
         /// error keeps the current interval.
         /// </summary>
         private void SetReadingsTimerInterval()
@@ -93,6 +93,7 @@ namespace HB_DisplaySingle
                     else
                         ShowReadingsTimer.Interval = 500;
                 }
+                else ShowReadingsTimer.Interval = 200;
             }
             catch
             {
@@ -146,10 +147,12 @@ namespace HB_DisplaySingle
                     if (m_DataFileFolder != "")
                     {
                         IFormatter formatter = new BinaryFormatter();
-                        Stream output = new FileStream(m_DataFileFolder + "Config\\ConfigurationInfo.con", FileMode.Create);
-                        m_ConfigurationInfo = ConfigurationData.configurationInfo;
-                        formatter.Serialize(output, m_ConfigurationInfo);
-                        output.Close();
+                        using (Stream output = new FileStream(m_DataFileFolder + "Config\\ConfigurationInfo.con", FileMode.Create))
+                        {
+                            m_ConfigurationInfo = ConfigurationData.configurationInfo;
+                            formatter.Serialize(output, m_ConfigurationInfo);
+                            output.Close();
+                        }
                     }
                 }
                 catch

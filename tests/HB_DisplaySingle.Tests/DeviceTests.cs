@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using DeviceStandIn;
 using Xunit;
 
@@ -37,7 +39,30 @@ namespace HB_DisplaySingle.Tests
             Assert.Equal(DeviceResult.Ok, device.ReadCommandValue("GN", out net));
             Assert.Equal("7.25", net);
             link.ClosePort();
+
+            Assert.Equal(DeviceResult.Ok, link.OpenPort());   // opened again, the replies still come
+            Assert.Equal(DeviceResult.Ok, device.ReadCommandValue("GN", out net));
+            link.ClosePort();
             socat.Kill();
+        }
+
+        [Fact]
+        public void ALanLinkThatTheInstrumentClosesShowsTheEthernetError()
+        {
+            TcpListener peer = new TcpListener(IPAddress.Loopback, 0);
+            peer.Start();
+            PortInfo portInfo = LanPort(Address);
+            portInfo.ipPortStr = ((IPEndPoint)peer.LocalEndpoint).Port.ToString();
+            ComPortInterface link = new ComPortInterface(portInfo);
+
+            using (Answers answers = new Answers(null))
+            {
+                Assert.Equal(DeviceResult.Ok, link.OpenPort());
+                peer.AcceptSocket().Close();
+                Assert.True(WaitFor(() => answers.MessageBoxes == 1));   // "Ethernet error!"
+            }
+            link.ClosePort();
+            peer.Stop();
         }
 
         [Fact]

@@ -122,6 +122,7 @@ namespace HB_DisplaySingle.Tests
             Device device = form.m_Device;
             string status = null;
             int boxesAfterBadIp = 0;
+            bool ipBoxShownForCom = true;
             Answers answers = null;
 
             using (answers = new Answers(selector =>
@@ -132,6 +133,8 @@ namespace HB_DisplaySingle.Tests
                 status = statusBox.Text;
                 SelectLan(selector, "127.0.0.1", Address + 1);
                 status += "|" + statusBox.Text;
+                Find<ComboBox>(selector, "HardwareTypeComboBox").SelectedIndex = 0;
+                ipBoxShownForCom = Find<TextBox>(selector, "IpAddressTextBox").Visible;
                 Find<Button>(selector, "DeviceSelectorOk").PerformClick();
             }))
             {
@@ -140,6 +143,7 @@ namespace HB_DisplaySingle.Tests
 
             Assert.Equal(1, boxesAfterBadIp);
             Assert.Equal("Select device interface.|No Device!", status);
+            Assert.False(ipBoxShownForCom);
             Assert.Same(device, form.m_Device);
             Assert.Equal(Address, ConfigurationData.configurationInfo.portInfo.subAddress);
             instrument.Gross = 2;

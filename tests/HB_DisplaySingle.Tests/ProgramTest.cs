@@ -25,6 +25,9 @@ namespace HB_DisplaySingle.Tests
 
         protected ProgramTest()
         {
+            // Mono ties WinForms' synchronization context to the thread that first makes a
+            // control; here that is the tests' thread, as it is the program's for its main window.
+            new Control().Dispose();
             port = instrument.Start(0);
             string home = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
@@ -39,7 +42,7 @@ namespace HB_DisplaySingle.Tests
 
         protected PortInfo LanPort(int address)
         {
-            return new PortInfo { hardwareType = HardwareType.LanBus, hardwareTypeStr = "Serial LAN", ipAddressStr = "127.0.0.1",
+            return new PortInfo { hardwareType = HardwareType.LanBus, hardwareTypeStr = "Serial LAN", comPort = "", ipAddressStr = "127.0.0.1",
                                   ipPortStr = port.ToString(), subAddress = address, comBaudRate = 115200 };
         }
 
