@@ -33,7 +33,7 @@ namespace HB_DisplaySingle
 
             m_DataFilePatchExists = CheckDataFilePathExists(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Quadevan & Zaltero\\PELRILOR Display Single");
 
-            HB_DisplaySingle.SetCulture. SetCurrentCulture();
+            SetCulture.SetCurrentCulture();
             System.Windows.Forms.Application.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("en-US");
 
             // Defaults are set first; LoadConfiguration replaces them only when the file reads
@@ -110,7 +110,7 @@ namespace HB_DisplaySingle
             ConfigurationData.configurationInfo.portInfo.comBaudRate = 115200;
             ConfigurationData.configurationInfo.portInfo.ipPortStr = "23";
             ConfigurationData.configurationInfo.portInfo.ipAddressStr = "192.168.0.100";
-            ConfigurationData.configurationInfo. deviceConnected = false;
+            ConfigurationData.configurationInfo.deviceConnected = false;
 
             ConfigurationData.configurationInfo.unitIndex = 1;
         }
@@ -244,7 +244,7 @@ namespace HB_DisplaySingle
                 case 2: UnitsLabel.Text = "t "; break;
                 case 3: break;
                 default:
-                    break; ;
+                    break;
             }
         }
 
@@ -408,7 +408,7 @@ namespace HB_DisplaySingle
                 if ((deviceResult == DeviceResult.Ok) && (readStr != "ERR"))
                 {
                     result = true;
-                    float val ;
+                    float val;
                     if( float.TryParse(readStr, out val))
                     {
                         // ToString uses the current culture, which the constructor sets to en-US,
@@ -498,7 +498,7 @@ namespace HB_DisplaySingle
                     UnitsLabel.Font = new System.Drawing.Font("Lucida Console", 120, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                     break;
                 default:
-                    break; ;
+                    break;
             }
         }
 
@@ -514,7 +514,7 @@ namespace HB_DisplaySingle
                 case 1: NetWeightLabelLabel.Text = "G"; m_CurrentDisplayCommand = "GG"; break;
                 case 2: NetWeightLabelLabel.Text = "A"; m_CurrentDisplayCommand = "GA"; break;
                 default:
-                    break; ;
+                    break;
             }
         }
 
