@@ -186,8 +186,7 @@ namespace HB_DisplaySingle
             returnValue = "ERR";
             try
             {
-                DeviceResult retVal = m_DeviceInterface.ReadCommand(commandInfo, (byte)m_PortInfo.subAddress, out returnValue);
-                return retVal;
+                return m_DeviceInterface.ReadCommand(commandInfo, (byte)m_PortInfo.subAddress, out returnValue);
             }
             catch
             {
@@ -278,9 +277,7 @@ namespace HB_DisplaySingle
                     // The end string is set on the entry taken from m_ThisCommandInfoList before
                     // it is sent.
                     comInf.COMEndStr = endString;         //set endstring to send-command
-                    DeviceResult retVal = m_DeviceInterface.ReadCommand(comInf, (byte)m_PortInfo.subAddress, out returnValue, asHex);
-
-                    return retVal;
+                    return m_DeviceInterface.ReadCommand(comInf, (byte)m_PortInfo.subAddress, out returnValue, asHex);
                 }
                 return DeviceResult.CommandNotFound;
             }
@@ -299,8 +296,7 @@ namespace HB_DisplaySingle
         {
             try
             {
-                DeviceResult retVal = m_DeviceInterface.WriteCommand(commandInfo, ((byte)m_PortInfo.subAddress));
-                return retVal;
+                return m_DeviceInterface.WriteCommand(commandInfo, ((byte)m_PortInfo.subAddress));
             }
             catch
             {
@@ -367,8 +363,7 @@ namespace HB_DisplaySingle
         {
             try
             {
-                DeviceResult retVal = m_DeviceInterface.WriteCommand(commandInfo, ((byte)m_PortInfo.subAddress), value);
-                return retVal;
+                return m_DeviceInterface.WriteCommand(commandInfo, ((byte)m_PortInfo.subAddress), value);
             }
             catch
             {

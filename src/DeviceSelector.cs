@@ -403,7 +403,7 @@ namespace HB_DisplaySingle
                 IpAddressTextBox.Text = TextAdjustIpAddressText(IpAddressTextBox.Text);
                 // The value is only parsed to check it. It is stored as text and only if parsing
                 // succeeds.
-                System.Net.IPAddress ipaddress = System.Net.IPAddress.Parse(IpAddressTextBox.Text);
+                System.Net.IPAddress.Parse(IpAddressTextBox.Text);
 
                 m_PortInfo.ipAddressStr = IpAddressTextBox.Text;
                 return true;

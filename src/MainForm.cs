@@ -572,8 +572,7 @@ namespace HB_DisplaySingle
             {
                 // The delay gives the progress form time to show before OpenPort blocks.
                 Thread.Sleep(1500); // time for progress bar form to show
-                DeviceResult result = ((ComPortInterface)e.Argument).OpenPort();           // main open port command
-                e.Result = result;
+                e.Result = ((ComPortInterface)e.Argument).OpenPort();           // main open port command
             }
             catch
             {
