@@ -26,7 +26,7 @@ namespace HB_DisplaySingle
             this.PortBusComboBox = new System.Windows.Forms.ComboBox();
             this.SelectDeviceHardwareLabel = new System.Windows.Forms.Label();
             this.HardwareTypeComboBox = new System.Windows.Forms.ComboBox();
-            this.DeviceSelectorOk = new System.Windows.Forms.Button();
+            this.DeviceSelectorCancel = new System.Windows.Forms.Button();
             this.SetUnitsComboBox = new System.Windows.Forms.ComboBox();
             this.SetUnitsLabel = new System.Windows.Forms.Label();
             this.SuspendLayout();
@@ -139,19 +139,19 @@ namespace HB_DisplaySingle
             this.HardwareTypeComboBox.TabIndex = 0;
             this.HardwareTypeComboBox.SelectedIndexChanged += new System.EventHandler(this.HardwareTypeComboBox_SelectedIndexChanged);
             // 
-            // DeviceSelectorOk
+            // DeviceSelectorCancel
             // 
-            this.DeviceSelectorOk.BackColor = System.Drawing.Color.LimeGreen;
-            this.DeviceSelectorOk.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.DeviceSelectorOk.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.DeviceSelectorOk.ForeColor = System.Drawing.Color.White;
-            this.DeviceSelectorOk.Location = new System.Drawing.Point(227, 405);
-            this.DeviceSelectorOk.Name = "DeviceSelectorOk";
-            this.DeviceSelectorOk.Size = new System.Drawing.Size(103, 44);
-            this.DeviceSelectorOk.TabIndex = 4;
-            this.DeviceSelectorOk.Text = "Cancel";
-            this.DeviceSelectorOk.UseVisualStyleBackColor = false;
-            this.DeviceSelectorOk.Click += new System.EventHandler(this.DeviceSelectorOk_Click);
+            this.DeviceSelectorCancel.BackColor = System.Drawing.Color.LimeGreen;
+            this.DeviceSelectorCancel.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.DeviceSelectorCancel.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.DeviceSelectorCancel.ForeColor = System.Drawing.Color.White;
+            this.DeviceSelectorCancel.Location = new System.Drawing.Point(227, 405);
+            this.DeviceSelectorCancel.Name = "DeviceSelectorCancel";
+            this.DeviceSelectorCancel.Size = new System.Drawing.Size(103, 44);
+            this.DeviceSelectorCancel.TabIndex = 4;
+            this.DeviceSelectorCancel.Text = "Cancel";
+            this.DeviceSelectorCancel.UseVisualStyleBackColor = false;
+            this.DeviceSelectorCancel.Click += new System.EventHandler(this.DeviceSelectorCancel_Click);
             // 
             // SetUnitsComboBox
             // 
@@ -186,7 +186,7 @@ namespace HB_DisplaySingle
             this.ClientSize = new System.Drawing.Size(353, 472);
             this.Controls.Add(this.SetUnitsComboBox);
             this.Controls.Add(this.SetUnitsLabel);
-            this.Controls.Add(this.DeviceSelectorOk);
+            this.Controls.Add(this.DeviceSelectorCancel);
             this.Controls.Add(this.SelectDeviceAddButton);
             this.Controls.Add(this.SubAddressComboBox);
             this.Controls.Add(this.SelectDeviceTextBox);
@@ -217,7 +217,7 @@ namespace HB_DisplaySingle
         private System.Windows.Forms.ComboBox PortBusComboBox;
         private System.Windows.Forms.Label SelectDeviceHardwareLabel;
         private System.Windows.Forms.ComboBox HardwareTypeComboBox;
-        private System.Windows.Forms.Button DeviceSelectorOk;
+        private System.Windows.Forms.Button DeviceSelectorCancel;
         private System.Windows.Forms.ComboBox SetUnitsComboBox;
         private System.Windows.Forms.Label SetUnitsLabel;
     }

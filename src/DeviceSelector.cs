@@ -459,7 +459,7 @@ namespace HB_DisplaySingle
             }
         }
 
-        private void DeviceSelectorOk_Click(object sender, EventArgs e)
+        private void DeviceSelectorCancel_Click(object sender, EventArgs e)
         {
             // The designer gives this button DialogResult OK, but the handler overrides it to
             // Cancel.

@@ -135,7 +135,7 @@ namespace HB_DisplaySingle.Tests
                 status += "|" + statusBox.Text;
                 Find<ComboBox>(selector, "HardwareTypeComboBox").SelectedIndex = 0;
                 ipBoxShownForCom = Find<TextBox>(selector, "IpAddressTextBox").Visible;
-                Find<Button>(selector, "DeviceSelectorOk").PerformClick();
+                Find<Button>(selector, "DeviceSelectorCancel").PerformClick();
             }))
             {
                 Find<Button>(form, "DeviceSelectionButton").PerformClick();
